@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace JaldeTro {
+    static class Program {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main() {
+            // Must run before any window is created so visual styles apply to every control.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormMain());
+        }
+    }
+}

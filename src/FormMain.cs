@@ -17,8 +17,8 @@ namespace JaldeTro {
         private List<String> LuckyList = null;
         private bool DrawActive = false;
         /// <summary>
-        /// System.Timers.Timer raises Elapsed on a thread-pool thread, so every display update it
-        /// triggers has to be marshalled back to the UI thread.
+        /// Its SynchronizingObject is the form, so Elapsed is raised on the UI thread, beside the
+        /// reloads and dialogs that share LuckyList.
         /// </summary>
         System.Timers.Timer LuckyTimer = null;
 
@@ -50,6 +50,7 @@ namespace JaldeTro {
             // Interval is in milliseconds; 150 ms gives about six or seven changes of the shown
             // candidate per second.
             LuckyTimer = new System.Timers.Timer(150);  //150ms lucky timer
+            LuckyTimer.SynchronizingObject = this;
             LuckyTimer.Elapsed += new ElapsedEventHandler(LuckyTimer_Elapsed);
 
             LuckyList = new List<String>();
@@ -163,6 +164,8 @@ namespace JaldeTro {
                 XmlNode photoPathElement = ListXml.SelectSingleNode("//ROOT//PhotoPath");
                 PhotoPath = photoPathElement.InnerText;
                 PhotoFileList.Clear();
+                if (ImageMemList.Contains(pictureBoxPhoto.Image)) pictureBoxPhoto.Image = new Bitmap(pictureBoxPhoto.Image);
+                foreach (Image img in ImageMemList) img.Dispose();
                 ImageMemList.Clear();
                 if (!String.IsNullOrEmpty(PhotoPath)) {
                     string[] photoFiles = Directory.GetFiles(PhotoPath);
@@ -171,8 +174,8 @@ namespace JaldeTro {
                         // Extension comparison is case-sensitive, so ".JPG" is rejected; 102400
                         // bytes is the 100 KB limit shown in the settings dialog.
                         if ((fi.Extension == ".png" || fi.Extension == ".jpg" || fi.Extension == ".gif") && fi.Length < 102400) {
-                            PhotoFileList.Add(photofile);
                             ImageMemList.Add(Image.FromFile(photofile));
+                            PhotoFileList.Add(photofile);
                         }
                     }
 
@@ -190,7 +193,7 @@ namespace JaldeTro {
 
 
         /// <summary>
-        /// Called off the UI thread; when the draw has been stopped it disables itself instead of
+        /// Called on the UI thread; when the draw has been stopped it disables itself instead of
         /// showing another candidate.
         /// </summary>
         private void LuckyTimer_Elapsed(Object sender, ElapsedEventArgs e) {
@@ -267,8 +270,7 @@ namespace JaldeTro {
         }
 
         /// <summary>
-        /// An empty pool stops the draw and opens the settings dialog. This can run on a timer
-        /// thread, so the dialog then belongs to that thread.
+        /// An empty pool stops the draw and opens the settings dialog.
         /// </summary>
         private void DisplayRandomCandidate() {
             int len;

@@ -98,6 +98,7 @@ namespace JaldeTro {
             if (dlg.ShowDialog() == DialogResult.OK) {
                 this.textBoxPhotoPath.Text = dlg.SelectedPath;
             }
+            dlg.Dispose();
         }
 
         private void FormSetting_KeyDown(object sender, KeyEventArgs e) {

@@ -21,6 +21,7 @@ namespace JaldeTro.Tests {
         // Each test starts from an empty settings folder and an empty registry key.
         public FormTests() {
             Directory.CreateDirectory(home);
+            Control.CheckForIllegalCrossThreadCalls = true;  // a control touched off its own thread throws
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Alvafen", false);
         }
@@ -207,6 +208,19 @@ namespace JaldeTro.Tests {
             Button draw = Find<Button>(main, "btnDraw");
             Assert.Equal(new[] { "请先设置名单！", "FormSetting" }, Modals(draw.PerformClick));
             Assert.Equal("抽奖", draw.Text);
+
+            // The list emptied while a draw runs: the next tick asks on the form's own thread.
+            Save(main, "张三");
+            draw.PerformClick();
+            Assert.Equal(new[] { "请先设置名单！", "FormSetting" }, Modals(() => { Save(main, ""); Pump(400); }));
+            Assert.Equal("抽奖", draw.Text);
+
+            // A picture that cannot be read leaves nothing to draw.
+            string bad = Path.Combine(home, "bad");
+            Directory.CreateDirectory(bad);
+            File.WriteAllText(Path.Combine(bad, "bad.png"), "x");
+            Modals(() => Save(main, "张三", bad));
+            Assert.Equal(new[] { "请先设置名单或复制照片到指定目录！", "FormSetting" }, Modals(draw.PerformClick));
 
             Assert.Single(Modals(() => Save(main, "张三", Photos("note.txt"))));
             Assert.Equal(new[] { "请先设置名单或复制照片到指定目录！", "FormSetting" }, Modals(draw.PerformClick));

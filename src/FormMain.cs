@@ -307,14 +307,14 @@ namespace JaldeTro {
                 DisplayLuckyCandidateImage(ImageMemList[index]);
             }
         }
-        private delegate void dd(string s);
+        private delegate void StringDisplay(string s);
         /// <summary>
         /// Re-enters itself through Invoke when called from the timer thread; Refresh forces an
         /// immediate repaint between ticks.
         /// </summary>
         private void DisplayLuckyCandidate(string Candidate) {
             if (this.labelCandidate.InvokeRequired) {
-                dd d = new dd(this.DisplayLuckyCandidate);
+                StringDisplay d = new StringDisplay(this.DisplayLuckyCandidate);
                 this.Invoke(d, new object[] { Candidate });
             }
             else {
@@ -324,7 +324,7 @@ namespace JaldeTro {
         }
         private void DisplayLuckyCandidatePhoto(string CandidatePhotoFile) {
             if (this.pictureBoxPhoto.InvokeRequired) {
-                dd d = new dd(this.DisplayLuckyCandidatePhoto);
+                StringDisplay d = new StringDisplay(this.DisplayLuckyCandidatePhoto);
                 this.Invoke(d, new object[] { CandidatePhotoFile });
             }
             else {
@@ -332,13 +332,13 @@ namespace JaldeTro {
             }
         }
 
-        private delegate void ddi(Image s);
+        private delegate void ImageDisplay(Image image);
         /// <summary>
         /// Shows an image already held in memory, so each tick avoids any file reading.
         /// </summary>
         private void DisplayLuckyCandidateImage(Image CandidateImage) {
             if (this.pictureBoxPhoto.InvokeRequired) {
-                ddi d = new ddi(this.DisplayLuckyCandidateImage);
+                ImageDisplay d = new ImageDisplay(this.DisplayLuckyCandidateImage);
                 this.Invoke(d, new object[] { CandidateImage });
             }
             else {

@@ -231,11 +231,11 @@ namespace JaldeTro {
             // Normalising CRLF to LF first means a single split yields one entry per line; empty
             // lines are still stored but skipped on load.
             String txt = AllList.Replace("\r\n", "\n");
-            XmlElement CadidateElem;
+            XmlElement CandidateElem;
             foreach (string candidate in txt.Split('\n')) {
-                CadidateElem = doc.CreateElement("Candidate");
-                CadidateElem.InnerText = candidate;
-                candidatelistElem.AppendChild(CadidateElem);
+                CandidateElem = doc.CreateElement("Candidate");
+                CandidateElem.InnerText = candidate;
+                candidatelistElem.AppendChild(CandidateElem);
             }
             XmlNode drawWayElem = doc.SelectSingleNode("//ROOT//DrawWay");
             drawWayElem.InnerText = drwWay.ToString();
@@ -284,10 +284,9 @@ namespace JaldeTro {
                     ShowSetting();
                     return;
                 }
-                Guid g = Guid.NewGuid();
                 // Seeding each draw from a fresh Guid avoids identical picks that repeated
                 // time-seeded Random instances produce within the same tick.
-                Random ra = new System.Random(g.GetHashCode());
+                Random ra = new System.Random(Guid.NewGuid().GetHashCode());
                 int index = ra.Next(len);
                 DisplayLuckyCandidate(LuckyList[index]);
             }
